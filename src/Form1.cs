@@ -361,7 +361,8 @@ namespace spite
                 string iString = sr1.ReadLine();
                 sw.WriteLine(iString);
                 row++;
-                if (row == rows)
+                // A new part is started only when another line follows, as in the text branch.
+                if (row == rows && sr1.Peek() != -1)
                 {
                     // The writer must be closed before writeextern, which opens its own writer on
                     // the same path to append the footer.
@@ -530,10 +531,12 @@ namespace spite
                     }
                 }
                 // The num parts together hold num * strSize chars, so the all_len % num chars left
-                // over are read as one more block of at most sind chars. That block goes into the
-                // last part, which is why its footer was held back above.
-                len = sr.Read(inputc, 0, sind);
-                WriteResult(filename, inputc, len);
+                // over are read to the end, in blocks of at most sind chars. They go into the last
+                // part, which is why its footer was held back above.
+                while ((len = sr.Read(inputc, 0, sind)) > 0)
+                {
+                    WriteResult(filename, inputc, len);
+                }
                 writeextern(filename, m_strFieEnd);
                 sr.Close();
                 return;
@@ -564,8 +567,10 @@ namespace spite
                     writeextern(filename, m_strFieEnd);
                 }
             }
-            len = sr1.Read(inputc, 0, sind);
-            WriteResult(filename, inputc, len);
+            while ((len = sr1.Read(inputc, 0, sind)) > 0)
+            {
+                WriteResult(filename, inputc, len);
+            }
             writeextern(filename, m_strFieEnd);
             sr1.Close();
         }
@@ -733,6 +738,8 @@ namespace spite
             }
             if (!isWork)
             {
+                if (toolStripComboBox1.SelectedIndex == (int)ExcuteType.Replace)
+                    askreplace();
                 dowork();
                 toolStripButton2.Text = "取消";
                 toolStripButton2.ToolTipText = "停止执行，真的会停止的哦！";
@@ -1239,18 +1246,25 @@ namespace spite
                     MessageBox.Show("此功能在扩展功能中!");
                     break;
                 case ExcuteType.Replace:
-                    Form_Replace f = new Form_Replace();
-                    if (f.ShowDialog() == DialogResult.OK)
-                    {
-                        sFind = f.Find;
-                        sReplace = f.Replace;
-                        bCase = f.Case;
-                        bRegex = f.Regex;
-                    }
+                    askreplace();
                     batfile();
                     break;
                 default:
                     break;
+            }
+        }
+        /// <summary>
+        /// 替换前输入查找、替换的内容，执行和批量处理都用它
+        /// </summary>
+        private void askreplace()
+        {
+            Form_Replace f = new Form_Replace();
+            if (f.ShowDialog() == DialogResult.OK)
+            {
+                sFind = f.Find;
+                sReplace = f.Replace;
+                bCase = f.Case;
+                bRegex = f.Regex;
             }
         }
         private void working()
