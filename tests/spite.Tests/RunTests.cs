@@ -127,6 +127,8 @@ public class RunTests
         // The count of lines is even: two full parts, and no empty third one.
         Assert.Equal(2, parts.Length);
         Assert.Equal(lines, parts.SelectMany(File.ReadAllLines));
+        Directory.Delete(save, true);
+        File.Delete(file);
     }
 
     [Fact]
