@@ -11,11 +11,10 @@ public class RunTests
 {
     const string Novel = "序言\r\n第1章 甲\r\n一行\r\n第2章 乙\r\n二行\r\n三行";
 
-    static string[] Split(int mode, string parameter, string text, string name = "")
+    static string[] Split(int mode, string parameter, string text)
     {
         string save = Ui.Folder();
         Form1 f = Ui.NewForm(save);
-        Ui.Set(f, "m_strName", name);
         Ui.Mode(f, mode, parameter);
         Ui.Box(f).Text = text;
         Assert.Equal(new[] { "完成" }, Ui.Execute(f));
