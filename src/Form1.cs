@@ -686,7 +686,8 @@ namespace spite
                     // the tail is everything from the last heading to the end of tmp. A tail under
                     // 1 MiB is carried whole into the next round, so a heading cut by the chunk
                     // boundary can still match there. A longer tail keeps only its last 1 MiB, and
-                    // the text before that is written out now.
+                    // the text before that is written out now as a part of its own. The carried
+                    // 1 MiB then starts the next part, also when it is the last one.
                     presize = 1024 * 1024;
                     if ((tmp.Length - iStart - presize) > 0)
                     {
@@ -697,6 +698,8 @@ namespace spite
                         writeextern(ss, m_strFieFor);
                         WriteResult(ss, s);
                         writeextern(ss, m_strFieEnd);
+                        iFile++;
+                        iStart = tmp.Length - presize;
                     }
                 }
                 // The carried text is prepended to the next block. Match positions in that next
@@ -707,7 +710,8 @@ namespace spite
 
             //写入最后一部分
             string sr1 = tmp.Substring(iStart, tmp.Length - iStart);
-            // The final part runs from the last heading seen in the last tmp to its end.
+            // The final part runs from the last heading seen in the last tmp, or from the start of
+            // the carried text, to its end.
             string sr2 = getsavefname(sourcefile, iFile);
             if (System.IO.File.Exists(sr2))
                 System.IO.File.Delete(sr2);
@@ -731,15 +735,16 @@ namespace spite
         private void toolStripButton2_Click(object sender, EventArgs e)
         {
             // An editable box is the source text, so any edits the user made are what gets
-            // processed.
+            // processed. It is text, not a path, also after a batch that ended on a large file.
             if (!textBox1.ReadOnly)
             {
                 input = textBox1.Text;
+                bfile = false;
             }
             if (!isWork)
             {
-                if (toolStripComboBox1.SelectedIndex == (int)ExcuteType.Replace)
-                    askreplace();
+                if (toolStripComboBox1.SelectedIndex == (int)ExcuteType.Replace && !askreplace())
+                    return;
                 dowork();
                 toolStripButton2.Text = "取消";
                 toolStripButton2.ToolTipText = "停止执行，真的会停止的哦！";
@@ -902,9 +907,10 @@ namespace spite
         {
             System.Text.RegularExpressions.Regex r;
             System.Text.RegularExpressions.Match m;
-            string sRegex = toolStripTextBox1.Text;
+            string sRegex = (string)Invoke(new Func<string>(() => toolStripTextBox1.Text));
             r = new System.Text.RegularExpressions.Regex(sRegex);
-            string input = inputString;
+            // A file of bufsize or more comes as its path, and its text is read here.
+            string input = bfile ? System.IO.File.ReadAllText(inputString, GetEncodingOfFile(inputString)) : inputString;
             // Splitting on '\n' leaves any '\r' at the end of each line.
             string[] sArr = input.Split('\n');
             string line;
@@ -932,7 +938,7 @@ namespace spite
             }
             // Results are appended to the text already in the box, so in batch mode the results
             // for all files collect there.
-            textBox1.Text += sb.ToString();
+            Invoke(new MethodInvoker(() => textBox1.Text += sb.ToString()));
         }
         #region TraditionalSimplified chinese conversion
         //VB 函数，专类于转换汉字繁简体转换工具
@@ -1113,8 +1119,8 @@ namespace spite
             byte[] bytefile;
             using (System.IO.FileStream fs = new System.IO.FileStream(filename, System.IO.FileMode.Open, System.IO.FileAccess.Read))
             {
-                // Only the first 4096 bytes at most are examined. iread is the count actually
-                // read.
+                // The BOM is looked for in the first 4096 bytes at most. iread is the count
+                // actually read.
                 len = fs.Length < 4096 ? fs.Length  : 4096;
                 bytefile = new byte[len];
                 iread = fs.Read(bytefile, 0, bytefile.Length);
@@ -1146,8 +1152,16 @@ namespace spite
                     {
                         NChardet.Detector det = new NChardet.Detector();
                         det.Init(cdo);
-                        // Pure 7-bit input is reported as ASCII without running the detector.
-                        if (det.isAscii(bytefile, iread))
+                        // While the bytes are pure 7-bit, the file is read on block by block, so
+                        // the detector gets the first block that is not. A file that is 7-bit to
+                        // its end is reported as ASCII without running the detector.
+                        using (System.IO.FileStream fs = new System.IO.FileStream(filename, System.IO.FileMode.Open, System.IO.FileAccess.Read))
+                        {
+                            while (det.isAscii(bytefile, iread) && (iread = fs.Read(bytefile, 0, bytefile.Length)) > 0)
+                            {
+                            }
+                        }
+                        if (iread == 0)
                             return Encoding.ASCII;
                         det.DoIt(bytefile, iread, false);
                         det.Done();
@@ -1186,7 +1200,7 @@ namespace spite
         /// <param name="sfile"></param>
         private void readfile(string sfile)
         {
-            textBox1.ReadOnly = false;
+            Invoke(new MethodInvoker(() => textBox1.ReadOnly = false));
             System.IO.FileInfo fi = new System.IO.FileInfo(sfile);//为批处理准备
             // Same size rule as openfile, but the text box is left alone so batch runs only fill
             // input and bfile.
@@ -1246,8 +1260,8 @@ namespace spite
                     MessageBox.Show("此功能在扩展功能中!");
                     break;
                 case ExcuteType.Replace:
-                    askreplace();
-                    batfile();
+                    if (askreplace())
+                        batfile();
                     break;
                 default:
                     break;
@@ -1256,7 +1270,8 @@ namespace spite
         /// <summary>
         /// 替换前输入查找、替换的内容，执行和批量处理都用它
         /// </summary>
-        private void askreplace()
+        /// <returns>取消时为false，不再替换</returns>
+        private bool askreplace()
         {
             Form_Replace f = new Form_Replace();
             if (f.ShowDialog() == DialogResult.OK)
@@ -1265,11 +1280,16 @@ namespace spite
                 sReplace = f.Replace;
                 bCase = f.Case;
                 bRegex = f.Regex;
+                return true;
             }
+            return false;
         }
         private void working()
         {
-            ExcuteType em = (ExcuteType)toolStripComboBox1.SelectedIndex;
+            // working() runs on the worker thread, so the controls are read and written through
+            // Invoke on the thread that made them.
+            ExcuteType em = (ExcuteType)(int)Invoke(new Func<int>(() => toolStripComboBox1.SelectedIndex));
+            string text;
             switch (em)
             {
                 case ExcuteType.Rows:
@@ -1294,10 +1314,12 @@ namespace spite
                 // The conversions work on the text box, not on input, so only what the box holds
                 // is converted.
                 case ExcuteType.Simplified2Traditional:
-                    textBox1.Text = Simplified2Traditional(textBox1.Text);
+                    text = Simplified2Traditional((string)Invoke(new Func<string>(() => textBox1.Text)));
+                    Invoke(new MethodInvoker(() => textBox1.Text = text));
                     break;
                 case ExcuteType.Traditional2Simlified:
-                    textBox1.Text = Traditional2Simplified(textBox1.Text);
+                    text = Traditional2Simplified((string)Invoke(new Func<string>(() => textBox1.Text)));
+                    Invoke(new MethodInvoker(() => textBox1.Text = text));
                     break;
                 case ExcuteType.Replace:
                     myReplace(input);
@@ -1331,7 +1353,7 @@ namespace spite
                 searchOption = System.IO.SearchOption.AllDirectories;
             else
                 searchOption = System.IO.SearchOption.TopDirectoryOnly;
-            textBox1.Text = "批处理开始\r\n";
+            Invoke(new MethodInvoker(() => textBox1.Text = "批处理开始\r\n"));
             string sFname;
             foreach (string sFilterString in sFilter)
             {
@@ -1349,16 +1371,19 @@ namespace spite
                         // output name is derived from it.
                         sourcefile = dir;
                         working();
-                        label1.Text = dir;
-                        textBox1.Update();
+                        Invoke(new MethodInvoker(() =>
+                        {
+                            label1.Text = dir;
+                            textBox1.Update();
+                        }));
                     }
                 }
                 catch (Exception er)
                 {
-                    textBox1.Text += "错误：" + sFname + "  " + er.Message + "\r\n";
+                    Invoke(new MethodInvoker(() => textBox1.Text += "错误：" + sFname + "  " + er.Message + "\r\n"));
                 }
             }
-            textBox1.Text += "批处理完成\r\n";
+            Invoke(new MethodInvoker(() => textBox1.Text += "批处理完成\r\n"));
             // Reset so the next execute click is a single run again.
             bbat = false;//告诉线程已经批处理完了
             // Raises ProgressChanged, which repaints the text box.
@@ -1466,16 +1491,21 @@ namespace spite
         /// <param name="inputstring"></param>
         private void myReplace(string inputstring)
         {
+            // A file of bufsize or more comes as its path, and its text is read here.
+            if (bfile)
+                inputstring = System.IO.File.ReadAllText(inputstring, GetEncodingOfFile(inputstring));
             string strReplaceResult = ReplaceText(inputstring, sFind, sReplace, bRegex, bCase);
             if (!bbat)
             {
-                textBox1.Text = strReplaceResult;
+                Invoke(new MethodInvoker(() => textBox1.Text = strReplaceResult));
             }
             else
             {
                 // In batch mode the result goes to the save folder under the source file's own
-                // name, trimmed.
+                // name, trimmed. WriteResult appends, so an earlier result is deleted first.
                 string filename = getsavefname(sourcefile, -1);
+                if (System.IO.File.Exists(filename))
+                    System.IO.File.Delete(filename);
                 WriteResult(filename, strReplaceResult);
             }
         }
@@ -1490,6 +1520,9 @@ namespace spite
         {
             IComparer myComparer = new MyStringComparer();
             String[] arr = textBox1.Lines;
+            // An empty box has no lines, and there is nothing to remove.
+            if (arr.Length == 0)
+                return;
             Array.Sort(arr, myComparer);//排序
             int j;
             string temp;

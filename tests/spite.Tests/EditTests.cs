@@ -21,6 +21,9 @@ public class EditTests
         Ui.Box(f).Text = "b\r\na\r\nb\r\nA\r\na\r\nb";
         Ui.Call(f, "toolStripBtnReduce_Click", null, EventArgs.Empty);
         Assert.Equal("A\r\na\r\nb", Ui.Box(f).Text);
+        Ui.Box(f).Text = "";
+        Ui.Call(f, "toolStripBtnReduce_Click", null, EventArgs.Empty);
+        Assert.Equal("", Ui.Box(f).Text);
     }
 
     [Fact]

@@ -12,21 +12,23 @@ public class OpenAndSettingsTests
         "欲穷千里目，更上一层楼。红豆生南国，春来发几枝。愿君多采撷，此物最相思。\r\n";
 
     [Theory]
-    [InlineData("utf-8", true)]
-    [InlineData("utf-16", true)]
-    [InlineData("gb18030", false)]
-    public void OpenShowsTheTextInItsEncoding(string encoding, bool bom)
+    [InlineData("utf-8", true, 0)]
+    [InlineData("utf-16", true, 0)]
+    [InlineData("gb18030", false, 0)]
+    [InlineData("utf-8", false, 5000)]
+    public void OpenShowsTheTextInItsEncoding(string encoding, bool bom, int asciiFirst)
     {
         string dir = Ui.Folder();
         string file = Path.Combine(dir, "book.txt");
         Encoding enc = Encoding.GetEncoding(encoding);
-        File.WriteAllBytes(file, bom ? Combine(enc.GetPreamble(), enc.GetBytes(Chinese)) : enc.GetBytes(Chinese));
+        string text = new string('a', asciiFirst) + Chinese;
+        File.WriteAllBytes(file, bom ? Combine(enc.GetPreamble(), enc.GetBytes(text)) : enc.GetBytes(text));
         Form1 f = Ui.NewForm(dir);
 
         Ui.Set(f, "sourcefile", file);
         Ui.Call(f, "openfile", file);
 
-        Assert.Equal(Chinese, Ui.Box(f).Text);
+        Assert.Equal(text, Ui.Box(f).Text);
         Assert.False(Ui.Box(f).ReadOnly);
         Assert.EndsWith(file, f.Text);
     }

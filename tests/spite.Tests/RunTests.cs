@@ -95,10 +95,12 @@ public class RunTests
     }
 
     [Fact]
-    public void ALargeFileIsPreviewedAndSplitFromDisk()
+    public void ALargeFileIsPreviewedAndSplitAndExtractedFromDisk()
     {
         StringBuilder sb = new StringBuilder();
-        for (int i = 0; sb.Length < 5 * 1024 * 1024; i++)
+        // More than the 10 Mi chars that one round of the regex split reads, and an even count
+        // of lines with the last one below.
+        for (int i = 0; sb.Length < 11 * 1024 * 1024 || i % 2 == 0; i++)
             sb.Append("第" + i.ToString("D6") + "行，文本文件分割测试内容。\r\n");
         // Not a multiple of 3, so the third part also takes what is left over.
         string text = sb.ToString() + (sb.Length % 3 == 2 ? "尾尾" : "尾");
@@ -126,6 +128,19 @@ public class RunTests
         // The count of lines is even: two full parts, and no empty third one.
         Assert.Equal(2, parts.Length);
         Assert.Equal(lines, parts.SelectMany(File.ReadAllLines));
+
+        // One heading, so the whole text is one chapter, written out a part at a time.
+        Directory.Delete(save, true);
+        Directory.CreateDirectory(save);
+        Ui.Mode(f, 4, "第000000行");
+        Ui.Execute(f);
+        string written = string.Concat(Directory.GetFiles(save).OrderBy(p => p).Select(File.ReadAllText));
+        Assert.Equal(text.Replace("\r", "").Replace("\n", ""), written.Replace("\r", "").Replace("\n", ""));
+
+        // Extract reads the text of the file, not its path.
+        Ui.Mode(f, 5, "第000001行");
+        Ui.Execute(f);
+        Assert.EndsWith(file + "  000002 \t第000001行\r\n", Ui.Box(f).Text);
         Directory.Delete(save, true);
         File.Delete(file);
     }
@@ -154,29 +169,38 @@ public class RunTests
         Assert.Equal(expected, Ui.Box(f).Text);
     }
 
-    static string Batch(int mode, string parameter, System.Action<System.Windows.Forms.Form> answer = null)
+    static string Batch(int mode, string parameter, System.Action<System.Windows.Forms.Form> answer = null, string large = null)
     {
         string folder = Ui.Folder();
         Directory.CreateDirectory(Path.Combine(folder, "sub"));
         File.WriteAllText(Path.Combine(folder, "one.txt"), "a1\r\nb1\r\na2");
         File.WriteAllText(Path.Combine(folder, "sub", "two.txt"), "b3\r\na4");
         File.WriteAllText(Path.Combine(folder, "skip.htm"), "a5\r\na6");
+        if (large != null)
+            File.WriteAllText(Path.Combine(folder, "big.txt"), large);
         string save = Ui.Folder();
         Form1 f = Ui.NewForm(save);
         Ui.Set(f, "m_strTextTpye", "*.txt");
         Ui.Mode(f, mode, parameter);
-        Ui.Run(f, () =>
+        // Twice into the same save folder.
+        for (int run = 0; run < 2; run++)
         {
-            // What 批量处理 does: the replace dialog first, then the worker on the chosen folder.
-            if (answer != null)
-                Ui.Call(f, "askreplace");
-            Ui.Set(f, "bsubfolder", true);
-            Ui.Set(f, "bbat", true);
-            Ui.Set(f, "m_folder", folder);
-            Ui.Call(f, "dowork");
-        }, answer);
+            Ui.Run(f, () =>
+            {
+                // What 批量处理 does: the replace dialog first, then the worker on the chosen folder.
+                if (answer != null)
+                    Ui.Call(f, "askreplace");
+                Ui.Set(f, "bsubfolder", true);
+                Ui.Set(f, "bbat", true);
+                Ui.Set(f, "m_folder", folder);
+                Ui.Call(f, "dowork");
+            }, answer);
+        }
         Assert.EndsWith("批处理完成\r\n", Ui.Box(f).Text);
-        return string.Join("|", Ui.Parts(save));
+        string parts = string.Join("|", Ui.Parts(save));
+        Directory.Delete(folder, true);
+        Directory.Delete(save, true);
+        return parts;
     }
 
     [Fact]
@@ -188,6 +212,9 @@ public class RunTests
     [Fact]
     public void BatchReplaceWritesEachResultUnderTheSourceName()
     {
-        Assert.Equal("one.txt:x1\r\nb1\r\nx2|two.txt:b3\r\nx4", Batch(8, "", Ui.Replace("a", "x", false, false)));
+        // big.txt is 10 MiB, so it is read from disk.
+        string large = new string('a', 10 * 1024 * 1024);
+        Assert.Equal("big.txt:" + large.Replace('a', 'x') + "|one.txt:x1\r\nb1\r\nx2|two.txt:b3\r\nx4",
+            Batch(8, "", Ui.Replace("a", "x", false, false), large));
     }
 }

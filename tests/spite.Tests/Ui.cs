@@ -18,6 +18,12 @@ static class Ui
 {
     const BindingFlags Flags = BindingFlags.NonPublic | BindingFlags.Instance;
 
+    static Ui()
+    {
+        // As on Windows under a debugger: a control touched from the worker thread throws.
+        Control.CheckForIllegalCrossThreadCalls = true;
+    }
+
     public static T Get<T>(object o, string name)
     {
         return (T)o.GetType().GetField(name, Flags).GetValue(o);
@@ -45,6 +51,8 @@ static class Ui
     public static Form1 NewForm(string save)
     {
         Form1 f = new Form1("");
+        // The shown window has its handle, and Invoke needs it.
+        IntPtr handle = f.Handle;
         Set(f, "m_strSave", save);
         Set(f, "sourcefile", Path.Combine(save, "new.txt"));
         return f;
@@ -78,7 +86,8 @@ static class Ui
                 if (open.GetType().Name == "MessageBoxForm")
                 {
                     messages.Add(Get<string>(open, "msgbox_text"));
-                    open.Close();
+                    // One that the worker shows is closed on the worker's thread.
+                    open.Invoke(new MethodInvoker(open.Close));
                 }
                 else if (open != f && open.Visible)
                 {
