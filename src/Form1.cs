@@ -709,15 +709,15 @@ namespace spite
             while (sr.Peek() != -1);
 
             //写入最后一部分
-            string sr1 = tmp.Substring(iStart, tmp.Length - iStart);
+            string sLastPart = tmp.Substring(iStart, tmp.Length - iStart);
             // The final part runs from the last heading seen in the last tmp, or from the start of
             // the carried text, to its end.
-            string sr2 = getsavefname(sourcefile, iFile);
-            if (System.IO.File.Exists(sr2))
-                System.IO.File.Delete(sr2);
-            writeextern(sr2, m_strFieFor);
-            WriteResult(sr2, sr1);
-            writeextern(sr2, m_strFieEnd);
+            string sLastFile = getsavefname(sourcefile, iFile);
+            if (System.IO.File.Exists(sLastFile))
+                System.IO.File.Delete(sLastFile);
+            writeextern(sLastFile, m_strFieFor);
+            WriteResult(sLastFile, sLastPart);
+            writeextern(sLastFile, m_strFieEnd);
             sr.Close();
         }
         #endregion
