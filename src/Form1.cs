@@ -1044,10 +1044,10 @@ namespace spite
             // holds open.
             if (System.IO.File.Exists(fname))
             {
-                System.IO.StreamReader sr_m = new System.IO.StreamReader(fname, Encoding.Default);
-                string sr = sr_m.ReadToEnd();
-                sr_m.Close();
-                sw.Write(sr);
+                System.IO.StreamReader sr = new System.IO.StreamReader(fname, Encoding.Default);
+                string s = sr.ReadToEnd();
+                sr.Close();
+                sw.Write(s);
             }
         }
         /// <summary>
