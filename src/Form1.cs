@@ -1363,17 +1363,17 @@ namespace spite
                 try
                 {
                     string[] files = System.IO.Directory.GetFiles(m_folder, sFilterString, searchOption);
-                    foreach (string dir in files)//处理文件
+                    foreach (string file in files)//处理文件
                     {
-                        sFname = dir;
-                        readfile(dir);//input变量转移过来的
+                        sFname = file;
+                        readfile(file);//input变量转移过来的
                         // sourcefile must be the current file before working(), because every
                         // output name is derived from it.
-                        sourcefile = dir;
+                        sourcefile = file;
                         working();
                         Invoke(new MethodInvoker(() =>
                         {
-                            label1.Text = dir;
+                            label1.Text = file;
                             textBox1.Update();
                         }));
                     }
