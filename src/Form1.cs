@@ -492,7 +492,7 @@ namespace spite
             if (num == 0)
                 return;
             int sind = bufsize;
-            // Example: all_len 1005 and num 10 give strSize 100, sind 100, filepos 1 and
+            // Example: all_len 1005 and num 10 give strSize 100, sind 100, all_count 1 and
             // remain_count 0. Each of the 10 parts takes 100 chars, and the last one also gets the
             // 5 leftover chars.
             int strSize = all_len / num;//每个文件的长度
@@ -500,7 +500,7 @@ namespace spite
                 sind = strSize;
 
             string filename;//保存的文件名
-            int filepos = strSize / sind;
+            int all_count = strSize / sind;
             int remain_count = strSize % sind;
             char[] inputc = new char[sind];
             int pos = 0;
@@ -516,7 +516,7 @@ namespace spite
                         System.IO.File.Delete(filename);
                     writeextern(filename, m_strFieFor);
                     len = 0;
-                    for (int n = 0; n < filepos; n++)
+                    for (int n = 0; n < all_count; n++)
                     {
                         len = sr.Read(inputc, 0, sind);
                         WriteResult(filename, inputc, len);
@@ -555,7 +555,7 @@ namespace spite
                 writeextern(filename, m_strFieFor);
                 len = 0;
                 //write file
-                for (int n = 0; n < filepos; n++)
+                for (int n = 0; n < all_count; n++)
                 {
                     len = sr1.Read(inputc, 0, sind);
                     WriteResult(filename, inputc, len);
