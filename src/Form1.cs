@@ -637,11 +637,10 @@ namespace spite
                 return;
             }
             //文件式
-            int printpos = bufsize;
             Encoding ec= GetEncodingOfFile(inputString);
             System.IO.StreamReader sr = new System.IO.StreamReader(inputString, ec, true, bufsize);
-            char[] buffer = new char[printpos];
-            char[] prebuffer = new char[printpos];//处理后留下的剩余部分
+            char[] buffer = new char[bufsize];
+            char[] prebuffer = new char[bufsize];//处理后留下的剩余部分
             int presize = 0;//上次留下剩余部分的长度
             string tmp;
             iFile = 0;//匹配单元的序数
@@ -652,7 +651,7 @@ namespace spite
                 // iStart is an offset into tmp, which is rebuilt every round, so it has to start
                 // again at 0.
                 iStart = 0;//每个循环的开始位置
-                int i = sr.ReadBlock(buffer, 0, printpos);
+                int i = sr.ReadBlock(buffer, 0, bufsize);
                 if (presize > 0)
                 {
                     builder.Append(prebuffer, 0, presize);
