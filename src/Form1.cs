@@ -1287,7 +1287,7 @@ namespace spite
         {
             // working() runs on the worker thread, so the controls are read and written through
             // Invoke on the thread that made them.
-            ExcuteType em = (ExcuteType)(int)Invoke(new Func<int>(() => toolStripComboBox1.SelectedIndex));
+            ExcuteType em = (ExcuteType)Invoke(new Func<int>(() => toolStripComboBox1.SelectedIndex));
             string text;
             switch (em)
             {
